@@ -1,0 +1,143 @@
+using System;
+
+namespace Platform
+{
+	public class Platform
+	{
+		public static Platform instance_;
+
+        /// <summary>
+        /// Static, so the flag is shared by all instances, and BeInit reads and writes this shared
+        /// value.
+        /// </summary>
+        public static bool _beInit = false;
+        public bool BeInit
+        {
+            get { return _beInit; }
+            set { _beInit = value; }
+        }
+
+        public string Channel_PassPort = "passport";
+        public string Channel_TXWY = "txwy";
+
+		//获取实例
+		public static Platform GetInstance ()
+	    {
+		    // Not locked, so two threads calling at once could each create an instance.
+		    if (instance_ == null) 
+		    {
+			    instance_ = new Platform ();
+                // Set only on first creation; later calls return the same instance unchanged.
+                instance_.BeInit = true;
+            }
+		    return instance_;
+	    }
+
+        /*--------------获取文件像中的值--------------------------*/
+        // 获取文件
+        public string ReadFile(string fileName)
+        {
+            // Always returns null, so callers must handle a missing result.
+            return null;
+        }
+
+        public void ReadFile(string fileName, string objGame, string callback)
+        {
+
+        }
+		
+		//Channel的属性
+		private string channel_;
+		private string appId_;
+		private string appKey_;
+		private string appSecret_;
+        private string gameObj;
+
+		/// <summary>
+		/// Only stores the values; callback is ignored and nothing signals completion.
+		/// </summary>
+		public void Init (string channel, string appId, string appKey, string appSecret, string gameObj, string callback)
+        {
+		    channel_ = channel;
+		    appId_ = appId;
+		    appKey_ = appKey;
+		    appSecret_ = appSecret;
+            this.gameObj = gameObj;
+        }
+
+        public string getDeviceID() {
+            // Always null here.
+            return null;
+        }
+
+        //登录
+        public void Login (string callback)
+		{
+		
+		}
+
+		//登出
+		public void Logout (string callback)
+		{
+		
+		}
+
+        //[txwy pay]
+	    public void Pay (string udid, string userName, string deviceId, PayChannelProductInfo productInfo, string gs, string serverName, Action<string> callback)
+        {
+
+	    }
+
+	    /// <summary>
+	    /// Overload without a callback, so no result reaches the caller.
+	    /// </summary>
+	    public void Pay (string udid, string userName, string deviceId, string productId, string gs)
+	    {
+
+	    }
+
+		//退出
+		public void Quit (string callback)
+		{
+		
+		}
+
+	    #region 传值原生层
+
+	    public void OpenWebview(string strUrl)
+	    {
+
+	    }
+
+	    public void ShareWeibo(string strMsg, string appKey, string secret, string redirectUri)
+	    {
+
+	    }
+
+	    public void StartLocalNotification(int min)
+	    {
+
+	    }
+
+        public void EndLocalNotification()
+	    {
+
+	    }
+
+	    public void CommentStoreApp(string productId)
+	    {
+
+	    }
+
+        #region 集成支付相关SDK
+
+        public void InitConfig(string lng, string productID, string msPayUrl, string aliPayUrl)
+	    {
+
+	    }
+
+        #endregion
+
+        #endregion
+    }
+}

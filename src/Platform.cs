@@ -54,7 +54,7 @@ namespace Platform
         private string gameObj;
 
 		/// <summary>
-		/// Only stores the values; callback is ignored and nothing signals completion.
+		/// Stores the values and hands them, with callback, to the native layer.
 		/// </summary>
 		public void Init (string channel, string appId, string appKey, string appSecret, string gameObj, string callback)
         {
@@ -63,29 +63,29 @@ namespace Platform
 		    appKey_ = appKey;
 		    appSecret_ = appSecret;
             this.gameObj = gameObj;
+            NativeLayer.Call("Init", channel, appId, appKey, appSecret, gameObj, callback);
         }
 
         public string getDeviceID() {
-            // Always null here.
-            return null;
+            return NativeLayer.DeviceId;
         }
 
         //登录
         public void Login (string callback)
 		{
-		
+		    NativeLayer.Call("Login", callback);
 		}
 
 		//登出
 		public void Logout (string callback)
 		{
-		
+		    NativeLayer.Call("Logout", callback);
 		}
 
         //[txwy pay]
 	    public void Pay (string udid, string userName, string deviceId, PayChannelProductInfo productInfo, string gs, string serverName, Action<string> callback)
         {
-
+            callback(NativeLayer.Pay(udid, userName, deviceId, productInfo.productId, gs, serverName));
 	    }
 
 	    /// <summary>
@@ -93,47 +93,47 @@ namespace Platform
 	    /// </summary>
 	    public void Pay (string udid, string userName, string deviceId, string productId, string gs)
 	    {
-
+	        NativeLayer.Pay(udid, userName, deviceId, productId, gs);
 	    }
 
 		//退出
 		public void Quit (string callback)
 		{
-		
+		    NativeLayer.Call("Quit", callback);
 		}
 
 	    #region 传值原生层
 
 	    public void OpenWebview(string strUrl)
 	    {
-
+	        NativeLayer.Call("OpenWebview", strUrl);
 	    }
 
 	    public void ShareWeibo(string strMsg, string appKey, string secret, string redirectUri)
 	    {
-
+	        NativeLayer.Call("ShareWeibo", strMsg, appKey, secret, redirectUri);
 	    }
 
 	    public void StartLocalNotification(int min)
 	    {
-
+	        NativeLayer.Call("StartLocalNotification", min);
 	    }
 
         public void EndLocalNotification()
 	    {
-
+	        NativeLayer.Call("EndLocalNotification");
 	    }
 
 	    public void CommentStoreApp(string productId)
 	    {
-
+	        NativeLayer.Call("CommentStoreApp", productId);
 	    }
 
         #region 集成支付相关SDK
 
         public void InitConfig(string lng, string productID, string msPayUrl, string aliPayUrl)
 	    {
-
+	        NativeLayer.Call("InitConfig", lng, productID, msPayUrl, aliPayUrl);
 	    }
 
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace Platform
 {
@@ -37,13 +38,13 @@ namespace Platform
         // 获取文件
         public string ReadFile(string fileName)
         {
-            // Always returns null, so callers must handle a missing result.
-            return null;
+            // Null only where the file is missing, so callers still handle a missing result.
+            return File.Exists(fileName) ? File.ReadAllText(fileName) : null;
         }
 
         public void ReadFile(string fileName, string objGame, string callback)
         {
-
+            NativeLayer.Call("SendMessage", objGame, callback, ReadFile(fileName));
         }
 		
 		//Channel的属性

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using Xunit;
 
 namespace Platform.Tests
@@ -16,6 +17,19 @@ namespace Platform.Tests
             Platform platform = Platform.GetInstance();
             Assert.Same(platform, Platform.GetInstance());
             Assert.True(platform.BeInit);
+        }
+
+        [Fact]
+        public void ReadFileGivesTheTextOrNullOnceDeleted()
+        {
+            Platform platform = Platform.GetInstance();
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "level 3");
+            Assert.Equal("level 3", platform.ReadFile(path));
+            platform.ReadFile(path, "Game", "OnRead");
+            File.Delete(path);
+            Assert.Null(platform.ReadFile(path));
+            Assert.Equal(new[] { "SendMessage(Game, OnRead, level 3)" }, NativeLayer.Calls);
         }
 
         [Fact]
